@@ -1,0 +1,20 @@
+using Microsoft.FSharp.Quotations;
+using System;
+using Xamarin.Forms;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+
+namespace Mivevan
+{
+	[Serializable]
+	[CompilationMapping(SourceConstructFlags.ObjectType)]
+	public class App : Application
+	{
+		protected override void OnStart()
+		{
+			// StartImmediate runs on the calling thread until the first asynchronous wait, then
+			// OnStart returns. Null means no cancellation token.
+			FSharpAsync.StartImmediate(Permissions.permissionCE, null);
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using Xamarin.Forms;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+
+
+namespace Mivevan.Controls
+{
+	[Serializable]
+	[CompilationMapping(SourceConstructFlags.ObjectType)]
+	public class ExtendedWebView : WebView
+	{
+		/// <summary>
+		/// The event payload is a callback taking a string, so a handler can reply to whoever asked
+		/// for the picker.
+		/// </summary>
+		internal FSharpEvent<FSharpFunc<string, Unit>> onShowFileChooser;
+		
+		public event FSharpHandler<FSharpFunc<string, Unit>> OnShowFileChooser
+		{
+			add
+			{
+				((IDelegateEvent<FSharpHandler<FSharpFunc<string, Unit>>>)onShowFileChooser.Publish).AddHandler(value);
+			}
+			remove
+			{
+				((IDelegateEvent<FSharpHandler<FSharpFunc<string, Unit>>>)onShowFileChooser.Publish).RemoveHandler(value);
+			}
+		}
+
+		/// <summary>
+		/// Trigger runs subscribed handlers synchronously; with none subscribed, args is never
+		/// called.
+		/// </summary>
+		public void ShowFileChooser(FSharpFunc<string, Unit> args)
+		{
+			onShowFileChooser.Trigger(args);
+		}
+	}
+}
