@@ -16,5 +16,17 @@ namespace Mivevan.ViewModels
         /// Property changing event
         /// </summary>
         internal FSharpEvent<PropertyChangingEventHandler, PropertyChangingEventArgs> propertyChanging = new FSharpEvent<PropertyChangingEventHandler, PropertyChangingEventArgs>();
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                ((IDelegateEvent<PropertyChangedEventHandler>)propertyChanged.Publish).AddHandler(value);
+            }
+            remove
+            {
+                ((IDelegateEvent<PropertyChangedEventHandler>)propertyChanged.Publish).RemoveHandler(value);
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
@@ -261,6 +262,40 @@ namespace Mivevan.ViewModels {
     internal FSharpList<string> historyList;
     internal IDictionary<string, Variants> varinatsEn;
     internal IDictionary<string, Variants> varinatsRu;
+    /// <summary>
+    /// The site's start address, the page opened when the app starts.
+    /// </summary>
+    public const string StartUrl = "http://localhost/";
+    public HomeViewModel() {
+      _sourceUrl = StartUrl;
+      historyList = FSharpList<string>.Empty;
+      varinatsEn = new Dictionary<string, Variants> { ["Camera"] = Variants.Camera, ["Gallery"] = Variants.Galery };
+      varinatsRu = new Dictionary<string, Variants> { ["Камера"] = Variants.Camera, ["Галерея"] = Variants.Galery };
+    }
+    /// <summary>
+    /// Russian when the phone's UI language is Russian, else English.
+    /// </summary>
+    public Lang getLang() {
+      return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ru" ? Lang.Ru : Lang.En;
+    }
+    public IDictionary<string, Variants> getVariantsDict() {
+      return getLang().IsRu ? varinatsRu : varinatsEn;
+    }
+    public void webViewNavigated(Xamarin.Forms.WebNavigatedEventArgs e) {
+      historyList = FSharpList<string>.Cons(e.Url, historyList);
+      InProgress = false;
+    }
+    /// <summary>
+    /// Goes to the page before the current one. That page is dropped from the history too, as its
+    /// Navigated puts it back at the head. False when there is none, so the back press leaves the app.
+    /// </summary>
+    public bool navigateBack() {
+      if (historyList.Length < 2) return false;
+      var previous = historyList.Tail.Head;
+      historyList = historyList.Tail.Tail;
+      SourceUrl = previous;
+      return true;
+    }
     public string SourceUrl {
       get { return _sourceUrl; }
       // Raises PropertyChanged on every assignment, even when the value is unchanged, so listeners

@@ -167,6 +167,11 @@ namespace App.Views.HomeHelpers
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Mivevan.Views.HomeView @this;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal VariantSelectionAsync(Mivevan.Views.HomeView @this)
+            {
+                this.@this = @this;
+            }
             public override Microsoft.FSharp.Control.FSharpAsync<string> Invoke(string selected)
             {
                 // A null answer from the action sheet becomes None here, so null and "" both fall
@@ -234,6 +239,12 @@ namespace App.Views.HomeHelpers
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Mivevan.Views.HomeView @this;
             public Microsoft.FSharp.Core.FSharpRef<Mivevan.Views.HomeView> self;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ShowActionSheetAsync(Mivevan.Views.HomeView @this, Microsoft.FSharp.Core.FSharpRef<Mivevan.Views.HomeView> self)
+            {
+                this.@this = @this;
+                this.self = self;
+            }
             public override Microsoft.FSharp.Control.FSharpAsync<string> Invoke(Microsoft.FSharp.Core.Unit unit)
             {
                 // CheckThis guards the self reference cell, which may not yet hold the view while
@@ -303,6 +314,12 @@ namespace App.Views.HomeHelpers
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Mivevan.Views.HomeView @this;
             public Microsoft.FSharp.Core.FSharpRef<Mivevan.Views.HomeView> self;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal DelayedActionSheetAsync(Mivevan.Views.HomeView @this, Microsoft.FSharp.Core.FSharpRef<Mivevan.Views.HomeView> self)
+            {
+                this.@this = @this;
+                this.self = self;
+            }
             public override Microsoft.FSharp.Control.FSharpAsync<string> Invoke(Microsoft.FSharp.Core.Unit unit)
             {
                 // Delay means the sheet is built and shown only when the async runs, not when this
@@ -690,6 +707,12 @@ namespace App.Views.HomeHelpers
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Mivevan.Views.HomeView @this;
             public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> callback;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ShowDialogCEAsync(Mivevan.Views.HomeView @this, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> callback)
+            {
+                this.@this = @this;
+                this.callback = callback;
+            }
             public override Microsoft.FSharp.Control.FSharpAsync<Microsoft.FSharp.Core.Unit> Invoke(Microsoft.FSharp.Core.Unit unit)
             {
                 // The dialog's async result feeds the callback. Nothing here starts it; it runs
