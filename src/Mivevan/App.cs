@@ -3,6 +3,7 @@ using System;
 using Xamarin.Forms;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
+using Mivevan.Views;
 
 namespace Mivevan
 {
@@ -10,6 +11,11 @@ namespace Mivevan
 	[CompilationMapping(SourceConstructFlags.ObjectType)]
 	public class App : Application
 	{
+		public App()
+		{
+			MainPage = new HomeView();
+		}
+
 		protected override void OnStart()
 		{
 			// StartImmediate runs on the calling thread until the first asynchronous wait, then

@@ -14,7 +14,7 @@ namespace Mivevan.Controls
 		/// The event payload is a callback taking a string, so a handler can reply to whoever asked
 		/// for the picker.
 		/// </summary>
-		internal FSharpEvent<FSharpFunc<string, Unit>> onShowFileChooser;
+		internal FSharpEvent<FSharpFunc<string, Unit>> onShowFileChooser = new FSharpEvent<FSharpFunc<string, Unit>>();
 		
 		public event FSharpHandler<FSharpFunc<string, Unit>> OnShowFileChooser
 		{
