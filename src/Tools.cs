@@ -11,36 +11,36 @@ public static class Tools
     {
         // The shape checks run in this order: a let whose bound value is a lambda ending in a
         // call, then a property get, then a lambda ending in a call.
-        var func1 = PatternsModule.LetPattern(q);
-        if (func1 != null)
+        var letExpression = PatternsModule.LetPattern(q);
+        if (letExpression != null)
         {
-            var l = DerivedPatternsModule.LambdasPattern(func1.Value.Item3);
-            if (l != null)
+            var boundLambdas = DerivedPatternsModule.LambdasPattern(letExpression.Value.Item3);
+            if (boundLambdas != null)
             {
-                var c = PatternsModule.CallPattern(l.Value.Item2);
-                if (c != null)
+                var call = PatternsModule.CallPattern(boundLambdas.Value.Item2);
+                if (call != null)
                 {
                     // Item2 of the call pattern is the called method, so this returns the method
                     // name.
-                    return (c.Value.Item2).Name;
+                    return (call.Value.Item2).Name;
                 }
             }
 
         }
 
-        var func = PatternsModule.PropertyGetPattern(q);
-        if (func != null)
+        var propertyGet = PatternsModule.PropertyGetPattern(q);
+        if (propertyGet != null)
         {
-            return (func.Value.Item2).Name;
+            return (propertyGet.Value.Item2).Name;
         }
 
-        var func2 = DerivedPatternsModule.LambdasPattern(q);
-        if (func2 != null)
+        var lambdas = DerivedPatternsModule.LambdasPattern(q);
+        if (lambdas != null)
         {
-            var c = PatternsModule.CallPattern(func2.Value.Item2);
-            if (c != null)
+            var call = PatternsModule.CallPattern(lambdas.Value.Item2);
+            if (call != null)
             {
-                return (c.Value.Item2).Name;
+                return (call.Value.Item2).Name;
             }
         }
 

@@ -27,16 +27,16 @@ namespace Mivevan
         {
             // Both statuses are read before any request, so one combined request covers whatever
             // is missing.
-            var status = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Camera);
-            var status2 = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Storage);
+            var cameraStatus = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Camera);
+            var storageStatus = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Storage);
 
             // Only permissions not already granted are added, camera first and then storage.
             var missing = new List<Permission>();
-            if (status != PermissionStatus.Granted)
+            if (cameraStatus != PermissionStatus.Granted)
             {
                 missing.Add(Permission.Camera);
             }
-            if (status2 != PermissionStatus.Granted)
+            if (storageStatus != PermissionStatus.Granted)
             {
                 missing.Add(Permission.Storage);
             }

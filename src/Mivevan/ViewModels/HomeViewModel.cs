@@ -260,8 +260,8 @@ namespace Mivevan.ViewModels {
     /// Immutable F# list. A change means assigning a new list.
     /// </summary>
     internal FSharpList<string> historyList;
-    internal IDictionary<string, Variants> varinatsEn;
-    internal IDictionary<string, Variants> varinatsRu;
+    internal IDictionary<string, Variants> variantsEn;
+    internal IDictionary<string, Variants> variantsRu;
     /// <summary>
     /// The site's start address, the page opened when the app starts.
     /// </summary>
@@ -269,8 +269,8 @@ namespace Mivevan.ViewModels {
     public HomeViewModel() {
       _sourceUrl = StartUrl;
       historyList = FSharpList<string>.Empty;
-      varinatsEn = new Dictionary<string, Variants> { ["Camera"] = Variants.Camera, ["Gallery"] = Variants.Galery };
-      varinatsRu = new Dictionary<string, Variants> { ["Камера"] = Variants.Camera, ["Галерея"] = Variants.Galery };
+      variantsEn = new Dictionary<string, Variants> { ["Camera"] = Variants.Camera, ["Gallery"] = Variants.Galery };
+      variantsRu = new Dictionary<string, Variants> { ["Камера"] = Variants.Camera, ["Галерея"] = Variants.Galery };
     }
     /// <summary>
     /// Russian when the phone's UI language is Russian, else English.
@@ -279,7 +279,7 @@ namespace Mivevan.ViewModels {
       return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ru" ? Lang.Ru : Lang.En;
     }
     public IDictionary<string, Variants> getVariantsDict() {
-      return getLang().IsRu ? varinatsRu : varinatsEn;
+      return getLang().IsRu ? variantsRu : variantsEn;
     }
     public void webViewNavigated(Xamarin.Forms.WebNavigatedEventArgs e) {
       historyList = FSharpList<string>.Cons(e.Url, historyList);

@@ -131,14 +131,14 @@ namespace App.Views.HomeHelpers
             }
         }
         [System.Serializable]
-        internal sealed class BindMediaFileRetryAsync : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Control.AsyncActivation<string>, Microsoft.FSharp.Control.AsyncReturn>
+        internal sealed class BindGalleryFileAsync : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Control.AsyncActivation<string>, Microsoft.FSharp.Control.AsyncReturn>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Control.FSharpAsync<Plugin.Media.Abstractions.MediaFile> computation;
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Plugin.Media.Abstractions.MediaFile, Microsoft.FSharp.Control.FSharpAsync<string>> binder;
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal BindMediaFileRetryAsync(Microsoft.FSharp.Control.FSharpAsync<Plugin.Media.Abstractions.MediaFile> computation, Microsoft.FSharp.Core.FSharpFunc<Plugin.Media.Abstractions.MediaFile, Microsoft.FSharp.Control.FSharpAsync<string>> binder)
+            internal BindGalleryFileAsync(Microsoft.FSharp.Control.FSharpAsync<Plugin.Media.Abstractions.MediaFile> computation, Microsoft.FSharp.Core.FSharpFunc<Plugin.Media.Abstractions.MediaFile, Microsoft.FSharp.Control.FSharpAsync<string>> binder)
             {
                 this.computation = computation;
                 this.binder = binder;
@@ -205,7 +205,7 @@ namespace App.Views.HomeHelpers
                         // A null PickMediaOptions leaves the picker options to Plugin.Media.
                         photoTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<Plugin.Media.Abstractions.MediaFile>(Plugin.Media.CrossMedia.Current.PickPhotoAsync((Plugin.Media.Abstractions.PickMediaOptions)null));
                         pathBinder = new HomeViewAsyncHelpers.MediaFilePathAsync();
-                        return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync<string>(new HomeViewAsyncHelpers.BindMediaFileRetryAsync(photoTask, pathBinder));
+                        return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync<string>(new HomeViewAsyncHelpers.BindGalleryFileAsync(photoTask, pathBinder));
                     }
                 }
 
