@@ -6,13 +6,12 @@ namespace App.Views.HomeHelpers
     internal static partial class HomeViewAsyncHelpers
     {
         /// <summary>
-        /// Tag 1 of the language union selects Russian; every other tag falls back to English. This
-        /// is the title of the camera or gallery sheet.
+        /// Russian when the language is Ru, else English. This is the title of the camera or
+        /// gallery sheet.
         /// </summary>
         internal static string ChooseWayText(Mivevan.Views.HomeView @this, Microsoft.FSharp.Core.Unit unit)
         {
-            Mivevan.Views.HomeView view = @this;
-            if (view.viewModel.getLang().Tag == 1)
+            if (@this.viewModel.getLang().IsRu)
             {
                 return "Выберите способ";
             }
@@ -25,8 +24,7 @@ namespace App.Views.HomeHelpers
         /// </summary>
         internal static string CancelText(Mivevan.Views.HomeView @this, Microsoft.FSharp.Core.Unit unit)
         {
-            Mivevan.Views.HomeView view = @this;
-            if (view.viewModel.getLang().Tag == 1)
+            if (@this.viewModel.getLang().IsRu)
             {
                 return "Отмена";
             }
@@ -191,10 +189,9 @@ namespace App.Views.HomeHelpers
                         // string that is not a key. The sheet only offers the dictionary's own
                         // keys, and the TryWith wrapper turns any throw into an empty result, so
                         // the page still gets an answer.
-                        if (this.@this.viewModel.getVariantsDict()[variant].Tag == 1)
+                        if (this.@this.viewModel.getVariantsDict()[variant].IsCamera)
                         {
-                            // Tag 1 takes a new photo with the camera; every other tag opens the
-                            // gallery picker.
+                            // Camera takes a new photo; Galery opens the gallery picker.
                             photoTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<Plugin.Media.Abstractions.MediaFile>(Plugin.Media.CrossMedia.Current.TakePhotoAsync(new Plugin.Media.Abstractions.StoreCameraMediaOptions()));
                             pathBinder = new HomeViewAsyncHelpers.MediaPathToStringAsync();
                             // The MediaFile is awaited first and only its Path reaches the page.
