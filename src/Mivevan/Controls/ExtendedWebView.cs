@@ -20,11 +20,11 @@ namespace Mivevan.Controls
 		{
 			add
 			{
-				((IDelegateEvent<FSharpHandler<FSharpFunc<string, Unit>>>)onShowFileChooser.Publish).AddHandler(value);
+				onShowFileChooser.Publish.AddHandler(value);
 			}
 			remove
 			{
-				((IDelegateEvent<FSharpHandler<FSharpFunc<string, Unit>>>)onShowFileChooser.Publish).RemoveHandler(value);
+				onShowFileChooser.Publish.RemoveHandler(value);
 			}
 		}
 

@@ -21,11 +21,11 @@ namespace Mivevan.ViewModels
         {
             add
             {
-                ((IDelegateEvent<PropertyChangedEventHandler>)propertyChanged.Publish).AddHandler(value);
+                propertyChanged.Publish.AddHandler(value);
             }
             remove
             {
-                ((IDelegateEvent<PropertyChangedEventHandler>)propertyChanged.Publish).RemoveHandler(value);
+                propertyChanged.Publish.RemoveHandler(value);
             }
         }
     }

@@ -39,15 +39,13 @@ namespace Mivevan.Views {
       if (initializationState < 1) LanguagePrimitives.IntrinsicFunctions.FailInit();
       // Resetting to 0 makes each navigation restart the 5-second animation from empty.
       progressBar.Progress = 0;
-      var t = progressBar.ProgressTo(1, 5000, Easing.CubicIn);
+      progressBar.ProgressTo(1, 5000, Easing.CubicIn);
     }
 
     public void showDialog(FSharpFunc<string, Unit> callback) {
-      var HomeView = this;
       if (initializationState < 1) LanguagePrimitives.IntrinsicFunctions.FailInit();
-      var clo1 = HomeView.showDialogCE(callback);
       // Runs on the calling thread until its first wait.
-      FSharpAsync.StartImmediate(clo1, null);
+      FSharpAsync.StartImmediate(showDialogCE(callback), null);
     }
 
     internal FSharpAsync<Unit> showDialogCE(FSharpFunc<string, Unit> callback) {

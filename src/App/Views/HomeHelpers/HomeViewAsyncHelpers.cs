@@ -177,12 +177,11 @@ namespace App.Views.HomeHelpers
                 Microsoft.FSharp.Core.FSharpOption<string> option = Microsoft.FSharp.Core.OptionModule.OfObj<string>(selected);
                 if (option != null)
                 {
-                    Microsoft.FSharp.Core.FSharpOption<string> some = option;
                     // An empty string is treated like a cancelled sheet; only a non-empty choice
                     // goes on to look up its variant.
-                    if (!string.Equals(some.Value, ""))
+                    if (!string.Equals(option.Value, ""))
                     {
-                        string variant = some.Value;
+                        string variant = option.Value;
                         Microsoft.FSharp.Control.FSharpAsync<Plugin.Media.Abstractions.MediaFile> photoTask;
                         Microsoft.FSharp.Core.FSharpFunc<Plugin.Media.Abstractions.MediaFile, Microsoft.FSharp.Control.FSharpAsync<string>> pathBinder;
                         // Indexing the variants dictionary throws KeyNotFoundException for a
@@ -200,7 +199,7 @@ namespace App.Views.HomeHelpers
                             return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync<string>(new HomeViewAsyncHelpers.BindMediaFileAsync(photoTask, pathBinder));
                         }
                         // A null PickMediaOptions leaves the picker options to Plugin.Media.
-                        photoTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<Plugin.Media.Abstractions.MediaFile>(Plugin.Media.CrossMedia.Current.PickPhotoAsync((Plugin.Media.Abstractions.PickMediaOptions)null));
+                        photoTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<Plugin.Media.Abstractions.MediaFile>(Plugin.Media.CrossMedia.Current.PickPhotoAsync(null));
                         pathBinder = new HomeViewAsyncHelpers.MediaFilePathAsync();
                         return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync<string>(new HomeViewAsyncHelpers.BindGalleryFileAsync(photoTask, pathBinder));
                     }
@@ -247,15 +246,15 @@ namespace App.Views.HomeHelpers
                 // CheckThis guards the self reference cell, which may not yet hold the view while
                 // it is still being constructed; using it before that fails here instead of later.
                 Mivevan.Views.HomeView ownerView = Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<Mivevan.Views.HomeView>(this.self.contents);
-                string title = HomeViewAsyncHelpers.ChooseWayText(this.@this, (Microsoft.FSharp.Core.Unit)null);
-                string cancelText = HomeViewAsyncHelpers.CancelText(this.@this, (Microsoft.FSharp.Core.Unit)null);
+                string title = HomeViewAsyncHelpers.ChooseWayText(this.@this, null);
+                string cancelText = HomeViewAsyncHelpers.CancelText(this.@this, null);
                 Microsoft.FSharp.Control.FSharpAsync<string> selection;
                 Mivevan.ViewModels.HomeViewModel viewModel = this.@this.viewModel;
                 System.Collections.Generic.ICollection<string> variants = viewModel.getVariantsDict().Keys;
                 // The cancel button is passed as the cancel text and the destroy button as null.
                 // Each key of the variants dictionary becomes one button, in the dictionary's own
                 // key order.
-                selection = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<string>(((Xamarin.Forms.Page)ownerView).DisplayActionSheet(title, cancelText, (string)null, Microsoft.FSharp.Collections.ArrayModule.OfSeq<string>((System.Collections.Generic.IEnumerable<string>)variants)));
+                selection = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<string>(ownerView.DisplayActionSheet(title, cancelText, null, Microsoft.FSharp.Collections.ArrayModule.OfSeq<string>(variants)));
                 // The chosen button's text goes to VariantSelectionAsync, which must find that
                 // same text as a key of the dictionary.
                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Control.FSharpAsync<string>> selectionHandler = new HomeViewAsyncHelpers.VariantSelectionAsync(this.@this);
@@ -302,7 +301,7 @@ namespace App.Views.HomeHelpers
             public override Microsoft.FSharp.Control.AsyncReturn Invoke(Microsoft.FSharp.Control.AsyncActivation<string> ctxt)
             {
                 // The handler always returns Some, so no exception is rethrown from this block.
-                return Microsoft.FSharp.Control.AsyncPrimitives.TryWith<string>(ctxt, this.computation, (Microsoft.FSharp.Core.FSharpFunc<System.Exception, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Control.FSharpAsync<string>>>)new HomeViewAsyncHelpers.ExceptionToOptionAsync());
+                return Microsoft.FSharp.Control.AsyncPrimitives.TryWith<string>(ctxt, this.computation, new HomeViewAsyncHelpers.ExceptionToOptionAsync());
             }
         }
         [System.Serializable]
@@ -341,7 +340,7 @@ namespace App.Views.HomeHelpers
                 // Subscribe and unsubscribe must be given the same delegate instance, as -= only
                 // removes an equal delegate.
                 this.webView.Navigated += eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -358,7 +357,7 @@ namespace App.Views.HomeHelpers
                 // Pairs with the subscriber above; a fresh delegate made from the same callback
                 // would leave the handler attached.
                 this.webView.Navigated -= eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -410,7 +409,7 @@ namespace App.Views.HomeHelpers
                 // Navigation completion is passed straight to the view model without any
                 // filtering.
                 this.viewModel.webViewNavigated(args);
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -425,7 +424,7 @@ namespace App.Views.HomeHelpers
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs> eventDelegate)
             {
                 this.webView.Navigated += eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -440,7 +439,7 @@ namespace App.Views.HomeHelpers
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs> eventDelegate)
             {
                 this.webView.Navigated -= eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -490,7 +489,7 @@ namespace App.Views.HomeHelpers
                 // Forwards to the view's own handler, not the view model's;
                 // ViewModelNavigatedForwarder is the other route.
                 this.view.webViewNavigated(args);
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -505,7 +504,7 @@ namespace App.Views.HomeHelpers
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs> eventDelegate)
             {
                 this.webView.Navigating += eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -520,7 +519,7 @@ namespace App.Views.HomeHelpers
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs> eventDelegate)
             {
                 this.webView.Navigating -= eventDelegate;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -569,9 +568,9 @@ namespace App.Views.HomeHelpers
             {
                 // The URL is stored and the busy flag set before the page loads; on Navigated,
                 // webViewNavigated is expected to deal with the flag.
-                this.viewModel._sourceUrl = ((Xamarin.Forms.WebNavigationEventArgs)args).Url;
+                this.viewModel._sourceUrl = args.Url;
                 this.viewModel.InProgress = true;
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
@@ -585,8 +584,8 @@ namespace App.Views.HomeHelpers
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Control.FSharpHandler<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>> eventDelegate)
             {
-                ((Microsoft.FSharp.Control.IDelegateEvent<Microsoft.FSharp.Control.FSharpHandler<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>>>)this.webView.onShowFileChooser.Publish).AddHandler(eventDelegate);
-                return (Microsoft.FSharp.Core.Unit)null;
+                this.webView.onShowFileChooser.Publish.AddHandler(eventDelegate);
+                return null;
             }
         }
         [System.Serializable]
@@ -600,8 +599,8 @@ namespace App.Views.HomeHelpers
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Control.FSharpHandler<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>> eventDelegate)
             {
-                ((Microsoft.FSharp.Control.IDelegateEvent<Microsoft.FSharp.Control.FSharpHandler<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>>>)this.webView.onShowFileChooser.Publish).RemoveHandler(eventDelegate);
-                return (Microsoft.FSharp.Core.Unit)null;
+                this.webView.onShowFileChooser.Publish.RemoveHandler(eventDelegate);
+                return null;
             }
         }
         [System.Serializable]
@@ -653,7 +652,7 @@ namespace App.Views.HomeHelpers
                 // The page hands over a callback that must be called once with the chosen path, or
                 // with "" on cancel, or the file input on the page waits forever.
                 this.view.showDialog(resultCallback);
-                return (Microsoft.FSharp.Core.Unit)null;
+                return null;
             }
         }
         [System.Serializable]
